@@ -17,10 +17,10 @@ public class Help : MonoBehaviour {
 	public GameObject Title1;
 	public GameObject Title2;
 	/// <summary>
-	/// Index of the panel shown, kept in 1..9 and starting at 1; each button holds its own copy, so
-	/// Back and Next only stay in step if each press updates the other's view of the page.
+	/// Index of the panel shown, kept in 1..9 and starting at 1; static, so Back and Next share one
+	/// count and stay in step.
 	/// </summary>
-	int dem ;
+	static int dem ;
 	// Use this for initialization
 	void Start () {
 		dem = 1;
