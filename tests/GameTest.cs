@@ -39,6 +39,8 @@ public abstract class GameTest : IDisposable
 		return output.ToString().Substring(start);
 	}
 
+	protected string Output { get { return output.ToString(); } }
+
 	protected static GameObject Find(string name) { return GameObject.Find(name); }
 
 	public void Dispose() { Console.SetOut(console); }

@@ -41,9 +41,12 @@ public class NarrowMenuTests : GameTest
 	public NarrowMenuTests() : base(320) { }
 
 	[Fact]
-	public void A320WideScreenWidensTheBackground()
+	public void A320WideScreenWidensTheBackgroundAndNarrowsThePlayScreen()
 	{
 		Do("wait 0.1");
 		Assert.Equal(1.2f, Find("bg").transform.localScale.x);
+		Do("tap Start", "wait 3", "tap Man1", "wait 2.1");
+		Assert.Equal(210, Setting.PostMouseDrag);
+		Assert.Equal(11, Find("txscore").GetComponent<GUIText>().fontSize);
 	}
 }
