@@ -73,7 +73,7 @@ public class CrashTests : PlayTest
 		GameObject car = Put(Level.ListCarDefaul[0], "Car", -0.9f, 4);
 		Put(Level.ListCarBig[0], "BigCar", -0.9f, 4.5f);
 		Do("wait 0.1");
-		Assert.True(car.transform.Find("Boom").gameObject.activeSelf);
+		Assert.True(car.transform.Find("Boom").gameObject.activeInHierarchy);
 		Do("wait 0.5");
 		Assert.True(car == null);
 	}

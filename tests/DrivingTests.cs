@@ -10,7 +10,7 @@ public class DrivingTests : PlayTest
 		Assert.True(Setting.startRun);
 		Assert.Null(Find("Number"));
 		float carY = Find("Car").transform.position.y;
-		Player.transform.position = new Vector3(-2.5f, -1);
+		Player.transform.position = new Vector2(-2.5f, -1);
 		Do("wait 6.2");
 		Assert.True(Find("Car") == null || Find("Car").transform.position.y != carY);
 		Assert.True(Score.numberScore > 0);

@@ -11,7 +11,7 @@ public abstract class PlayTest : GameTest
 	// Makes one of the level's prefabs at the player's place, moved by (dx, dy).
 	protected static GameObject Put(GameObject prefab, string name, float dx, float dy)
 	{
-		GameObject go = (GameObject)Object.Instantiate(prefab, Player.transform.position + new Vector3(dx, dy), Quaternion.Euler(0, 0, 0));
+		GameObject go = (GameObject)Object.Instantiate(prefab, Player.transform.position + new Vector2(dx, dy), Quaternion.Euler(0, 0, 0));
 		go.name = name;
 		return go;
 	}

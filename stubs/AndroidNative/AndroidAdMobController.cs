@@ -71,7 +71,7 @@ public class AndroidAdMobController : SA_Singleton<AndroidAdMobController>
 		foreach (System.Delegate handler in Listeners(eventName).ToArray())
 		{
 			if (handler is EventHandlerFunction plain) plain();
-			else ((DataEventHandlerFunction)handler)(new CEvent(eventName, data));
+			else ((DataEventHandlerFunction)handler)(new CEvent(data));
 		}
 	}
 
@@ -91,8 +91,7 @@ namespace UnionAssets.FLE
 {
 	public class CEvent
 	{
-		public CEvent(string name, object data) { this.name = name; this.data = data; }
-		public string name { get; }
+		public CEvent(object data) { this.data = data; }
 		public object data { get; }
 	}
 }

@@ -12,11 +12,6 @@ namespace UnityEngine
 
 		public virtual string name { get { return objectName; } set { objectName = value; } }
 
-		public static Object Instantiate(Object original)
-		{
-			return Engine.Clone((GameObject)original, null);
-		}
-
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			GameObject clone = Engine.Clone((GameObject)original, null);
@@ -66,7 +61,6 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get { return ownTransform; } }
-		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy { get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 
 		public void SetActive(bool value) { active = value; }
@@ -119,11 +113,7 @@ namespace UnityEngine
 		public GameObject gameObject { get { return owner; } }
 		public Transform transform { get { return owner.transform; } }
 		public override string name { get { return owner.name; } set { owner.name = value; } }
-		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
-
-		public T GetComponent<T>() where T : class { return owner.GetComponent<T>(); }
-
-		public T GetComponentInParent<T>() where T : class { return owner.GetComponentInParent<T>(); }
+		public AudioSource audio { get { return owner.GetComponent<AudioSource>(); } }
 	}
 
 	public class Behaviour : Component
