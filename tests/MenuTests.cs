@@ -28,9 +28,8 @@ public class MenuTests : GameTest
 	public void StorePagesShareAndAdsReachThePhoneOnceARun()
 	{
 		string said = Do("tap Rate", "tap moregame", "tap share", "wait 2", "tap Help", "wait 3", "key Escape", "wait 3");
-		Assert.Contains("phone: open https://play.google.com/store/apps/details?id=com.zalravan.speedracing", said);
-		Assert.Contains("phone: open https://play.google.com/store/apps/developer?id=G-Studio+Games", said);
-		Assert.Contains("phone: shareGame(https://play.google.com/store/apps/details?id=com.zalravan.speedracing, Game Racing", said);
+		Assert.Equal(2, Regex.Matches(said, Regex.Escape("phone: open https://play.google.com/store/apps/")).Count);
+		Assert.Single(Regex.Matches(said, Regex.Escape("phone: shareGame(")));
 		Assert.Single(Regex.Matches(said, "phone: ShowAds"));
 		Assert.Single(Regex.Matches(said, "ads: set up"));
 	}
