@@ -171,9 +171,8 @@ public class CreatMargin : MonoBehaviour
 		// This value is overwritten on the next line.
 		maxdefaul = Random.Range(4,7);
 		// Example: MaxScore 500 with 3 turning cars and 2 trucks gives (500 - 75)/10/5 = 8
-		// ordinary cars per group. When numCarLeft and numCarbig are both 0 the division throws
-		// DivideByZeroException.
-		maxdefaul = (Setting.MaxScore - 15*(Setting.numCarLeft+Setting.numCarbig))/10/(Setting.numCarLeft+Setting.numCarbig);
+		// ordinary cars per group. With neither, one group holds MaxScore/10 ordinary cars.
+		maxdefaul = (Setting.MaxScore - 15*(Setting.numCarLeft+Setting.numCarbig))/10/Mathf.Max(1, Setting.numCarLeft+Setting.numCarbig);
 		for (int j =0;j <5 ;j++) 
 		{
 			ca ++;

@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 using Xunit;
 
@@ -56,5 +57,23 @@ public class DrivingTests : PlayTest
 		Play("kieu2");
 		Do("tilt -0.5", "wait 0.2");
 		Assert.True(Player.transform.position.x < -0.5f);
+	}
+
+	// Plays level 1 with some of its map values changed, as another map file would give them.
+	void PlayLevelOneWith(params string[] keysAndValues)
+	{
+		Do("tap Start", "wait 3");
+		for (int i = 0; i < keysAndValues.Length; i += 2) ((Hashtable)Setting.listMap[0])[keysAndValues[i]] = keysAndValues[i + 1];
+		Do("tap Man1", "wait 4.1");
+	}
+
+	[Fact]
+	public void ALevelWithoutTurningCarsOrTrucksIsBuiltAndRuns()
+	{
+		PlayLevelOneWith(Constan.OTOCONRETRAI, "0", Constan.XETAITHUONG, "0");
+		Assert.True(Setting.startRun);
+		Assert.Equal(21, Find("txscore").GetComponent<GUIText>().fontSize);
+		Do("wait 1");
+		Assert.NotNull(Find("Car"));
 	}
 }

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's value types: Vector2, Vector3, Quaternion (2D turns kept as Euler
-// angles), Color and Color32. Plain, only the members the scripts call.
+// angles), Color, Color32 and Mathf. Plain, only the members the scripts call.
 namespace UnityEngine
 {
 	public struct Vector2
@@ -48,5 +48,10 @@ namespace UnityEngine
 	{
 		public byte r, g, b, a;
 		public Color32(byte r, byte g, byte b, byte a) { this.r = r; this.g = g; this.b = b; this.a = a; }
+	}
+
+	public static class Mathf
+	{
+		public static int Max(int a, int b) { return System.Math.Max(a, b); }
 	}
 }
