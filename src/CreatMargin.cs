@@ -242,11 +242,11 @@ public class CreatMargin : MonoBehaviour
 	}
 	void Update () 
 	{	
-		// Once passed, the threshold doubles, so potholes come at 100, 200, 400 and on in the
-		// example above rather than at even steps.
-		if (Score.numberScore > creatPothole) 
+		// Once passed, the threshold moves on by the same step, so potholes come evenly, at 100
+		// and 200 in the example above; a step of 0 (MaxScore 0) sends none.
+		if (creatPothole > 0 && Score.numberScore > creatPothole) 
 		{
-			creatPothole += creatPothole;
+			creatPothole += Setting.MaxScore/(Setting.numPothole+1);
 			potholeCache = (GameObject)(Object)Instantiate(Pothole,(new Vector2(Random.Range(-1, 1) + Random.value,8)), Quaternion.Euler(0,0,0));
 			potholeCache.name = "Pothole";
 		}

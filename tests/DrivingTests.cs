@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -75,5 +76,18 @@ public class DrivingTests : PlayTest
 		Assert.Equal(21, Find("txscore").GetComponent<GUIText>().fontSize);
 		Do("wait 1");
 		Assert.NotNull(Find("Car"));
+	}
+
+	[Fact]
+	public void PotholesComeEvenlyAcrossTheLevelsScore()
+	{
+		// MaxScore 200 with three potholes: one past each of 50, 100 and 150.
+		PlayLevelOneWith(Constan.OGA, "3");
+		foreach (int score in new[] { 51, 101, 151 })
+		{
+			Score.numberScore = score;
+			Do("wait 0.1");
+		}
+		Assert.Equal(3, Engine.Objects.Count(go => go.name == "Pothole"));
 	}
 }
