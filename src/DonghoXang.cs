@@ -23,7 +23,7 @@ public class DongHoXang : MonoBehaviour {
 		if(Setting.startRun)
 		{
 			miliseconds -= Time.deltaTime*100;
-			if(miliseconds ==50 || miliseconds==0)
+			if((miliseconds <= 50 && miliseconds + Time.deltaTime*100 > 50) || miliseconds <= 0)
 			{			if(timeCountDown<10)
 				{
 					switch (choosecolor) {

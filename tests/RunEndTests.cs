@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -16,6 +17,22 @@ public class RunEndTests : PlayTest
 		Do("wait 1.1");
 		Assert.True(Shown("FormGameover"));
 		Assert.Equal(0, Time.timeScale);
+	}
+
+	[Fact]
+	public void TheGaugeBlinksRedAndGreyBelowTenSecondsOfFuel()
+	{
+		ClearTraffic();
+		DongHoXang.timeCountDown = 9;
+		SpriteRenderer gauge = Find("bgxang").GetComponent<SpriteRenderer>();
+		List<Color> seen = new List<Color>();
+		for (int i = 0; i < 10; i++)
+		{
+			Do("wait 0.1");
+			seen.Add(gauge.color);
+		}
+		Assert.Contains(new Color32(232, 78, 94, 225), seen);
+		Assert.Contains(new Color32(225, 225, 225, 225), seen);
 	}
 
 	[Fact]
