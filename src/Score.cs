@@ -49,11 +49,11 @@ public class Score : MonoBehaviour {
 			{
 				timeCountDown++;
 				miliseconds = 100;
-				giay =timeCountDown;
 				if (timeCountDown==60){
 					phut++;
 					timeCountDown=0;					
 				}
+				giay =timeCountDown;
 				
 				// Pads to two digits: phut 3, giay 7 gives "03:07".
 				if (phut<=9){
