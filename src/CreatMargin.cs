@@ -82,7 +82,7 @@ public class CreatMargin : MonoBehaviour
 		GameObject mapcreated;
 		// Setting.leverG selects both the map prefab and the row in Setting.listMap, so it has to
 		// be a valid index into each.
-		mapcreated = (GameObject)(Object)Instantiate(ListMap[Setting.leverG],(new Vector2(-2.166248F,6.177513F)), Quaternion.Euler(0,0,0));
+		mapcreated = (GameObject)Instantiate(ListMap[Setting.leverG],(new Vector2(-2.166248F,6.177513F)), Quaternion.Euler(0,0,0));
 		mapcreated.transform.localScale = new Vector3(1,1,1);
 		// The result is always 0, 2, 4 or 6; the switch keys on that value, not on the position in
 		// dsmarin.
@@ -90,31 +90,31 @@ public class CreatMargin : MonoBehaviour
 		switch (randommap) {
 		case 0:
 			GameObject grrloadMap;			
-			grrloadMap = (GameObject)(Object)Instantiate(List2ben[0],(new Vector2(-2.529059F,0.8908081F)), Quaternion.Euler(0,0,0));
- 			grrloadMap.transform.localScale = new Vector3(2.01F + 0,1.37F + 0,1);
-			GameObject  hhloadMap = (GameObject)(Object)Instantiate(List2ben[0],(new Vector2(2.501787F,0.8908081F)), Quaternion.Euler(0,0,0));
-			hhloadMap.transform.localScale = new Vector3(2.01F + 0,1.37F + 0,1);
+			grrloadMap = (GameObject)Instantiate(List2ben[0],(new Vector2(-2.529059F,0.8908081F)), Quaternion.Euler(0,0,0));
+ 			grrloadMap.transform.localScale = new Vector3(2.01F,1.37F,1);
+			GameObject  hhloadMap = (GameObject)Instantiate(List2ben[0],(new Vector2(2.501787F,0.8908081F)), Quaternion.Euler(0,0,0));
+			hhloadMap.transform.localScale = new Vector3(2.01F,1.37F,1);
 			break;
 		case 2:
 			GameObject fuuloadMap;			
-			fuuloadMap = (GameObject)(Object)Instantiate(List2ben[1],(new Vector2(-1.37334F,-1.158207F)), Quaternion.Euler(0,0,0));
-			fuuloadMap.transform.localScale = new Vector3(1 + 0,1 + 0,1);
-			GameObject urrloadMap = (GameObject)(Object)Instantiate(List2ben[1],(new Vector2(1.275877F,2.906F)), Quaternion.Euler(0,0,180));
-			urrloadMap.transform.localScale = new Vector3(1.19F + 0,1 + 0,1);
+			fuuloadMap = (GameObject)Instantiate(List2ben[1],(new Vector2(-1.37334F,-1.158207F)), Quaternion.Euler(0,0,0));
+			fuuloadMap.transform.localScale = new Vector3(1,1,1);
+			GameObject urrloadMap = (GameObject)Instantiate(List2ben[1],(new Vector2(1.275877F,2.906F)), Quaternion.Euler(0,0,180));
+			urrloadMap.transform.localScale = new Vector3(1.19F,1,1);
 			break;
 		case  4:
 			GameObject eefloadMap;			
-			eefloadMap = (GameObject)(Object)Instantiate(List2ben[2],(new Vector2(-2.445487F,0.6965446F)), Quaternion.Euler(0,0,0));
-			eefloadMap.transform.localScale = new Vector3(0.97F + 0,1.42F + 0,1);
-			GameObject vvfloadMap = (GameObject)(Object)Instantiate(List2ben[2],(new Vector2(2.42088F,1.042687F)), Quaternion.Euler(0,0,180));
-			vvfloadMap.transform.localScale = new Vector3(0.97F + 0,1.42F + 0,1);
+			eefloadMap = (GameObject)Instantiate(List2ben[2],(new Vector2(-2.445487F,0.6965446F)), Quaternion.Euler(0,0,0));
+			eefloadMap.transform.localScale = new Vector3(0.97F,1.42F,1);
+			GameObject vvfloadMap = (GameObject)Instantiate(List2ben[2],(new Vector2(2.42088F,1.042687F)), Quaternion.Euler(0,0,180));
+			vvfloadMap.transform.localScale = new Vector3(0.97F,1.42F,1);
 			break;
 		case 6:
 			GameObject sdsloadMap;			
-			sdsloadMap = (GameObject)(Object)Instantiate(List2ben[3],(new Vector2(-1.803739F,-1.204331F)), Quaternion.Euler(0,0,0));
-			sdsloadMap.transform.localScale = new Vector3(1.23F + 0,1 + 0,1);
-			GameObject iesloadMap = (GameObject)(Object)Instantiate(List2ben[3],(new Vector2(1.840282F,3.398654F)), Quaternion.Euler(0,0,180));
-			iesloadMap.transform.localScale = new Vector3(1.23F + 0,1 + 0,1);
+			sdsloadMap = (GameObject)Instantiate(List2ben[3],(new Vector2(-1.803739F,-1.204331F)), Quaternion.Euler(0,0,0));
+			sdsloadMap.transform.localScale = new Vector3(1.23F,1,1);
+			GameObject iesloadMap = (GameObject)Instantiate(List2ben[3],(new Vector2(1.840282F,3.398654F)), Quaternion.Euler(0,0,180));
+			iesloadMap.transform.localScale = new Vector3(1.23F,1,1);
 			break;
 		}
 		if (Setting.numStylePlay == 1) {
@@ -134,7 +134,7 @@ public class CreatMargin : MonoBehaviour
 		for (int i = 0; i < 3; i++) {
 			// The life icons are 0.5 apart going left from x 0: life0 sits at x 0, life1 at -0.5
 			// and life2 at -1.
-			ObjLife = (GameObject)(Object)Instantiate(Life,(new Vector2(-0.5F * i,6.17F)), Quaternion.Euler(0,0,0));
+			ObjLife = (GameObject)Instantiate(Life,(new Vector2(-0.5F * i,6.17F)), Quaternion.Euler(0,0,0));
 			ObjLife.name = "life"+i;
 		}
 		countleft 	 = 0;
@@ -178,21 +178,21 @@ public class CreatMargin : MonoBehaviour
 			ca ++;
 			// Random.Range(-1, 1) on ints returns -1 or 0, so adding Random.value puts x anywhere
 			// in -1..1. The first cars go to y 9, 12, 15, 18 and 21.
-			car = (GameObject)(Object)Instantiate(ListCarDefaul[Random.Range(0,3)],(new Vector2(Random.Range(-1, 1) + Random.value,ca*3+6)), Quaternion.Euler(0,0,0));
+			car = (GameObject)Instantiate(ListCarDefaul[Random.Range(0,3)],(new Vector2(Random.Range(-1, 1) + Random.value,ca*3+6)), Quaternion.Euler(0,0,0));
 			car.name = "Car";
 			CarCache = car;
 		}
 		for (int h = 0; h < 12; h++) 
 		{
 			// Twelve lane-line segments one unit apart, running down from y 6 to y -5.
-			lineobj = (GameObject)(Object)Instantiate(line,(new Vector2(0.1F,6F-h)), Quaternion.Euler(0,0,90));
+			lineobj = (GameObject)Instantiate(line,(new Vector2(0.1F,6F-h)), Quaternion.Euler(0,0,90));
 		}
 		for (int f = 0;f < 6 ;f++) 
 		{
 			// Six edge pairs spaced 3.6 apart, from y 10 down to y -8, all of the straight kind.
-			Marinleft = (GameObject)(Object)Instantiate(listMargin[randommap+1],(new Vector2(-1.391683F,10-f*3.6f)), Quaternion.Euler(0,0,0));
+			Marinleft = (GameObject)Instantiate(listMargin[randommap+1],(new Vector2(-1.391683F,10-f*3.6f)), Quaternion.Euler(0,0,0));
 			Marinleft.name = "Left";
-			MarinRight = (GameObject)(Object)Instantiate(listMargin[randommap+1],(new Vector2(1.391683F,10-f*3.6f)), Quaternion.Euler(0,0,180));
+			MarinRight = (GameObject)Instantiate(listMargin[randommap+1],(new Vector2(1.391683F,10-f*3.6f)), Quaternion.Euler(0,0,180));
 			// Only the left piece keeps checkcreat, so each pair can request no more than one
 			// follow-up edge.
 			MarinRight.GetComponent<DestroyObj>().checkcreat = false;
@@ -247,7 +247,7 @@ public class CreatMargin : MonoBehaviour
 		if (creatPothole > 0 && Score.numberScore > creatPothole) 
 		{
 			creatPothole += Setting.MaxScore/(Setting.numPothole+1);
-			potholeCache = (GameObject)(Object)Instantiate(Pothole,(new Vector2(Random.Range(-1, 1) + Random.value,8)), Quaternion.Euler(0,0,0));
+			potholeCache = (GameObject)Instantiate(Pothole,(new Vector2(Random.Range(-1, 1) + Random.value,8)), Quaternion.Euler(0,0,0));
 			potholeCache.name = "Pothole";
 		}
 		if (Setting.isCreatMargin) 
@@ -258,9 +258,9 @@ public class CreatMargin : MonoBehaviour
 			if (countMagin < maxMargin) 
 			{
 				countMagin++;
-				Marinleft = (GameObject)(Object)Instantiate(listMargin[randommap+1],(new Vector2(-1.391683F,10)), Quaternion.Euler(0,0,0));
+				Marinleft = (GameObject)Instantiate(listMargin[randommap+1],(new Vector2(-1.391683F,10)), Quaternion.Euler(0,0,0));
 				Marinleft.name = "Left";
-				MarinRight = (GameObject)(Object)Instantiate(listMargin[randommap+1],(new Vector2(1.391683F,10)), Quaternion.Euler(0,0,180));
+				MarinRight = (GameObject)Instantiate(listMargin[randommap+1],(new Vector2(1.391683F,10)), Quaternion.Euler(0,0,180));
 				MarinRight.GetComponent<DestroyObj>().checkcreat = false;
 				MarinRight.name = "Right";
 			} else if (countMarinVuve < Setting.numMarginCurve) 
@@ -271,25 +271,25 @@ public class CreatMargin : MonoBehaviour
 				int side = Random.Range(1, 3);
 				switch (side) {
 				case 1:
-					Marinleft = (GameObject)(Object)Instantiate(listMargin[randommap],(new Vector2(-1.391683F,10)), Quaternion.Euler(0,0,0));
+					Marinleft = (GameObject)Instantiate(listMargin[randommap],(new Vector2(-1.391683F,10)), Quaternion.Euler(0,0,0));
 					Marinleft.name = "Left";
-					MarinRight = (GameObject)(Object)Instantiate(listMargin[randommap+1],(new Vector2(1.391683F,10)), Quaternion.Euler(0,0,180));
+					MarinRight = (GameObject)Instantiate(listMargin[randommap+1],(new Vector2(1.391683F,10)), Quaternion.Euler(0,0,180));
 					MarinRight.GetComponent<DestroyObj>().checkcreat = false;
 					MarinRight.name = "Right";
 					break;
 				case 2:
-					Marinleft = (GameObject)(Object)Instantiate(listMargin[randommap+1],(new Vector2(-1.391683F,10)), Quaternion.Euler(0,0,0));
+					Marinleft = (GameObject)Instantiate(listMargin[randommap+1],(new Vector2(-1.391683F,10)), Quaternion.Euler(0,0,0));
 					Marinleft.name = "Left";
-					MarinRight = (GameObject)(Object)Instantiate(listMargin[randommap],(new Vector2(1.391683F,10)), Quaternion.Euler(0,0,180));
+					MarinRight = (GameObject)Instantiate(listMargin[randommap],(new Vector2(1.391683F,10)), Quaternion.Euler(0,0,180));
 					MarinRight.GetComponent<DestroyObj>().checkcreat = false;
 					MarinRight.name = "Right";
 					break;
 				}
 			} else 
 			{
-				Marinleft = (GameObject)(Object)Instantiate(listMargin[randommap+1],(new Vector2(-1.391683F,10)), Quaternion.Euler(0,0,0));
+				Marinleft = (GameObject)Instantiate(listMargin[randommap+1],(new Vector2(-1.391683F,10)), Quaternion.Euler(0,0,0));
 				Marinleft.name = "Left";
-				MarinRight = (GameObject)(Object)Instantiate(listMargin[randommap+1],(new Vector2(1.391683F,10)), Quaternion.Euler(0,0,180));
+				MarinRight = (GameObject)Instantiate(listMargin[randommap+1],(new Vector2(1.391683F,10)), Quaternion.Euler(0,0,180));
 				MarinRight.GetComponent<DestroyObj>().checkcreat = false;
 				MarinRight.name = "Right";
 			}
@@ -297,7 +297,7 @@ public class CreatMargin : MonoBehaviour
 		if (Setting.isCreatLine) 
 		{
 			Setting.isCreatLine = false;
-			lineobj = (GameObject)(Object)Instantiate(line,(new Vector2(0.1F,7F)), Quaternion.Euler(0,0,90));
+			lineobj = (GameObject)Instantiate(line,(new Vector2(0.1F,7F)), Quaternion.Euler(0,0,90));
 		}
 		// Each raised flag spawns one object 3 units above the last one spawned (CarCache), which
 		// keeps the gap between objects constant.
@@ -312,7 +312,7 @@ public class CreatMargin : MonoBehaviour
 					if (iscreatGas) 
 					{
 						iscreatGas = false;
-						objGas = (GameObject)(Object)Instantiate(Binhxang,(new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3)), Quaternion.Euler(0,0,0));
+						objGas = (GameObject)Instantiate(Binhxang,(new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3)), Quaternion.Euler(0,0,0));
 						objGas.name = "Gas";
 						CarCache = objGas;
 					} else 
@@ -320,7 +320,7 @@ public class CreatMargin : MonoBehaviour
 						countdefaul ++;
 						int i = Random.Range(0,3);
 						ca++;
-						car = (GameObject)(Object)Instantiate(ListCarDefaul[i],new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3), Quaternion.Euler(0,0,0));
+						car = (GameObject)Instantiate(ListCarDefaul[i],new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3), Quaternion.Euler(0,0,0));
 						ca--;
 						car.name = "Car";
 						CarCache = car;
@@ -352,7 +352,7 @@ public class CreatMargin : MonoBehaviour
 						if (iscreatGas) 
 						{
 							iscreatGas = false;
-							objGas = (GameObject)(Object)Instantiate(Binhxang,(new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3)), Quaternion.Euler(0,0,0));
+							objGas = (GameObject)Instantiate(Binhxang,(new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3)), Quaternion.Euler(0,0,0));
 							objGas.name = "Gas";
 							CarCache = objGas;
 						} else 
@@ -360,7 +360,7 @@ public class CreatMargin : MonoBehaviour
 							countleft ++;
 							int i = Random.Range(0,6);
 							ca++;
-							car = (GameObject)(Object)Instantiate(ListCarleft[i],new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3), Quaternion.Euler(0,0,0));
+							car = (GameObject)Instantiate(ListCarleft[i],new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3), Quaternion.Euler(0,0,0));
 							ca--;
 							car.name = "Car";
 							CarCache = car;
@@ -371,7 +371,7 @@ public class CreatMargin : MonoBehaviour
 						if (iscreatGas) 
 						{
 							iscreatGas = false;
-							objGas = (GameObject)(Object)Instantiate(Binhxang,(new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3)), Quaternion.Euler(0,0,0));
+							objGas = (GameObject)Instantiate(Binhxang,(new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3)), Quaternion.Euler(0,0,0));
 							objGas.name = "Gas";
 							CarCache = objGas;
 						} else 
@@ -379,7 +379,7 @@ public class CreatMargin : MonoBehaviour
 							countdefaul ++;
 							int i = Random.Range(0,3);
 							ca++;
-							car = (GameObject)(Object)Instantiate(ListCarDefaul[i],new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3), Quaternion.Euler(0,0,0));
+							car = (GameObject)Instantiate(ListCarDefaul[i],new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3), Quaternion.Euler(0,0,0));
 							ca--;
 							car.name = "Car";
 							CarCache = car;
@@ -394,14 +394,14 @@ public class CreatMargin : MonoBehaviour
 						if (iscreatGas) 
 						{
 							iscreatGas = false;
-							objGas = (GameObject)(Object)Instantiate(Binhxang,(new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3)), Quaternion.Euler(0,0,0));
+							objGas = (GameObject)Instantiate(Binhxang,(new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3)), Quaternion.Euler(0,0,0));
 							objGas.name = "Gas";
 							CarCache = objGas;
 						} else {
 							countcarbig ++;
 							int i = Random.Range(0,3);
 							ca++;
-							car = (GameObject)(Object)Instantiate(ListCarBig[i],new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3), Quaternion.Euler(0,0,0));
+							car = (GameObject)Instantiate(ListCarBig[i],new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3), Quaternion.Euler(0,0,0));
 							ca--;
 							car.name = "BigCar";
 							CarCache = car;
@@ -412,14 +412,14 @@ public class CreatMargin : MonoBehaviour
 						if (iscreatGas) 
 						{
 							iscreatGas = false;
-							objGas = (GameObject)(Object)Instantiate(Binhxang,(new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3)), Quaternion.Euler(0,0,0));
+							objGas = (GameObject)Instantiate(Binhxang,(new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3)), Quaternion.Euler(0,0,0));
 							objGas.name = "Gas";
 							CarCache = objGas;
 						} else {
 							countdefaul ++;
 							int i = Random.Range(0,3);
 							ca++;
-							car = (GameObject)(Object)Instantiate(ListCarDefaul[i],new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3), Quaternion.Euler(0,0,0));
+							car = (GameObject)Instantiate(ListCarDefaul[i],new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3), Quaternion.Euler(0,0,0));
 							ca--;
 							car.name = "Car";
 							CarCache = car;
@@ -437,7 +437,7 @@ public class CreatMargin : MonoBehaviour
 						{	int i = Random.Range(0,3);
 							countCarAmbulance ++;
 							isCarAmbulance = false;
-							car = (GameObject)(Object)Instantiate(CarAb,new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3), Quaternion.Euler(0,0,0));
+							car = (GameObject)Instantiate(CarAb,new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3), Quaternion.Euler(0,0,0));
 							car.name = "CarAmbulance";
 							CarCache = car;
 						} else 
@@ -445,7 +445,7 @@ public class CreatMargin : MonoBehaviour
 							countdefaul ++;
 							int i = Random.Range(0,3);
 							ca++;
-							car = (GameObject)(Object)Instantiate(ListCarDefaul[i],new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3), Quaternion.Euler(0,0,0));
+							car = (GameObject)Instantiate(ListCarDefaul[i],new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3), Quaternion.Euler(0,0,0));
 							ca--;
 							car.name = "Car";
 							CarCache = car;
@@ -457,14 +457,14 @@ public class CreatMargin : MonoBehaviour
 						if (iscreatGas) 
 						{
 							iscreatGas = false;
-							objGas = (GameObject)(Object)Instantiate(Binhxang,(new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3)), Quaternion.Euler(0,0,0));
+							objGas = (GameObject)Instantiate(Binhxang,(new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3)), Quaternion.Euler(0,0,0));
 							objGas.name = "Gas";
 							CarCache = objGas;
 						} else {
 							countdefaul ++;
 							int i = Random.Range(0,3);
 							ca++;
-							car = (GameObject)(Object)Instantiate(ListCarDefaul[i],new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3), Quaternion.Euler(0,0,0));
+							car = (GameObject)Instantiate(ListCarDefaul[i],new Vector2(Random.Range(-1, 1) + Random.value,CarCache.transform.position.y + 3), Quaternion.Euler(0,0,0));
 							ca--;
 							car.name = "Car";
 							CarCache = car;

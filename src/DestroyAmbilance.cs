@@ -57,7 +57,7 @@ public class DestroyAmbilance : MonoBehaviour {
 			CarCache = cool.transform.gameObject;
 			// Starts at a random spot, then moves to the player's car and becomes its child so it
 			// follows it.
-			mangcache = (GameObject)(Object)Instantiate(ThemMangEff,(new Vector2(Random.Range(-1, 1) + Random.value,8)), Quaternion.Euler(90,0,0));
+			mangcache = (GameObject)Instantiate(ThemMangEff,(new Vector2(Random.Range(-1, 1) + Random.value,8)), Quaternion.Euler(90,0,0));
 			mangcache.name = "Mang1";
 			mangcache.transform.localPosition = new Vector2(CarCache.transform.position.x,CarCache.transform.position.y);
 			mangcache.transform.parent = CarCache.transform;

@@ -100,7 +100,7 @@ public class RootCar : MonoBehaviour {
 			// life is lost.
 			case "Car":
 				GameObject obj=cool.transform.gameObject;
-				GameObject xoa=(GameObject)(UnityEngine.Object.Instantiate(boom, new Vector2(obj.transform.position.x,obj.transform.position.y), Quaternion.Euler(0f, 0f, 0f)));
+				Instantiate(boom, new Vector2(obj.transform.position.x,obj.transform.position.y), Quaternion.Euler(0f, 0f, 0f));
 			 	Destroy(obj);
 			 	AudioPlay.sound=AudioPlay.SoundBigCar ;
 			 	Setting.isCreatCar=true;

@@ -92,7 +92,7 @@ public class Score : MonoBehaviour {
 			rootCar.GetComponent<Rigidbody2D>().isKinematic=true;
 			checknumscore=false;
 			Setting.speedCar=-0.08f;
-			dich = (GameObject)(UnityEngine.Object.Instantiate(End, new Vector2(0.03668833f, 6.86f), Quaternion.Euler(0f, 0f, 0f)));
+			dich = (GameObject)Instantiate(End, new Vector2(0.03668833f, 6.86f), Quaternion.Euler(0f, 0f, 0f));
 			Setting.isClickRoot=false;
 			Pause.isClickPause=false;
 			print ("Map"+Setting.leverG+2);
