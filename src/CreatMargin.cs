@@ -87,34 +87,31 @@ public class CreatMargin : MonoBehaviour
 		// The result is always 0, 2, 4 or 6; the switch keys on that value, not on the position in
 		// dsmarin.
 		randommap = dsmarin [Random.Range (0, 4)];
+		GameObject leftSide, rightSide;
 		switch (randommap) {
 		case 0:
-			GameObject grrloadMap;			
-			grrloadMap = (GameObject)Instantiate(List2ben[0],(new Vector2(-2.529059F,0.8908081F)), Quaternion.Euler(0,0,0));
- 			grrloadMap.transform.localScale = new Vector3(2.01F,1.37F,1);
-			GameObject  hhloadMap = (GameObject)Instantiate(List2ben[0],(new Vector2(2.501787F,0.8908081F)), Quaternion.Euler(0,0,0));
-			hhloadMap.transform.localScale = new Vector3(2.01F,1.37F,1);
+			leftSide = (GameObject)Instantiate(List2ben[0],(new Vector2(-2.529059F,0.8908081F)), Quaternion.Euler(0,0,0));
+ 			leftSide.transform.localScale = new Vector3(2.01F,1.37F,1);
+			rightSide = (GameObject)Instantiate(List2ben[0],(new Vector2(2.501787F,0.8908081F)), Quaternion.Euler(0,0,0));
+			rightSide.transform.localScale = new Vector3(2.01F,1.37F,1);
 			break;
 		case 2:
-			GameObject fuuloadMap;			
-			fuuloadMap = (GameObject)Instantiate(List2ben[1],(new Vector2(-1.37334F,-1.158207F)), Quaternion.Euler(0,0,0));
-			fuuloadMap.transform.localScale = new Vector3(1,1,1);
-			GameObject urrloadMap = (GameObject)Instantiate(List2ben[1],(new Vector2(1.275877F,2.906F)), Quaternion.Euler(0,0,180));
-			urrloadMap.transform.localScale = new Vector3(1.19F,1,1);
+			leftSide = (GameObject)Instantiate(List2ben[1],(new Vector2(-1.37334F,-1.158207F)), Quaternion.Euler(0,0,0));
+			leftSide.transform.localScale = new Vector3(1,1,1);
+			rightSide = (GameObject)Instantiate(List2ben[1],(new Vector2(1.275877F,2.906F)), Quaternion.Euler(0,0,180));
+			rightSide.transform.localScale = new Vector3(1.19F,1,1);
 			break;
 		case  4:
-			GameObject eefloadMap;			
-			eefloadMap = (GameObject)Instantiate(List2ben[2],(new Vector2(-2.445487F,0.6965446F)), Quaternion.Euler(0,0,0));
-			eefloadMap.transform.localScale = new Vector3(0.97F,1.42F,1);
-			GameObject vvfloadMap = (GameObject)Instantiate(List2ben[2],(new Vector2(2.42088F,1.042687F)), Quaternion.Euler(0,0,180));
-			vvfloadMap.transform.localScale = new Vector3(0.97F,1.42F,1);
+			leftSide = (GameObject)Instantiate(List2ben[2],(new Vector2(-2.445487F,0.6965446F)), Quaternion.Euler(0,0,0));
+			leftSide.transform.localScale = new Vector3(0.97F,1.42F,1);
+			rightSide = (GameObject)Instantiate(List2ben[2],(new Vector2(2.42088F,1.042687F)), Quaternion.Euler(0,0,180));
+			rightSide.transform.localScale = new Vector3(0.97F,1.42F,1);
 			break;
 		case 6:
-			GameObject sdsloadMap;			
-			sdsloadMap = (GameObject)Instantiate(List2ben[3],(new Vector2(-1.803739F,-1.204331F)), Quaternion.Euler(0,0,0));
-			sdsloadMap.transform.localScale = new Vector3(1.23F,1,1);
-			GameObject iesloadMap = (GameObject)Instantiate(List2ben[3],(new Vector2(1.840282F,3.398654F)), Quaternion.Euler(0,0,180));
-			iesloadMap.transform.localScale = new Vector3(1.23F,1,1);
+			leftSide = (GameObject)Instantiate(List2ben[3],(new Vector2(-1.803739F,-1.204331F)), Quaternion.Euler(0,0,0));
+			leftSide.transform.localScale = new Vector3(1.23F,1,1);
+			rightSide = (GameObject)Instantiate(List2ben[3],(new Vector2(1.840282F,3.398654F)), Quaternion.Euler(0,0,180));
+			rightSide.transform.localScale = new Vector3(1.23F,1,1);
 			break;
 		}
 		if (Setting.numStylePlay == 1) {
@@ -144,7 +141,7 @@ public class CreatMargin : MonoBehaviour
 		maxMargin = Random.Range (15,20);
 		string strCarMac;		
 		string strCarleft;
-		string strAmSore;		
+		string strMaxScore;		
 		string strBig;		
 		string strMargin;
 		string strPothole;
@@ -155,8 +152,8 @@ public class CreatMargin : MonoBehaviour
 		int.TryParse (strCarMac, out Setting.numCardefaul);		
 		strCarleft = (((Hashtable)Setting.listMap [Setting.leverG]) [Constan.OTOCONRETRAI])+"";
 		int.TryParse (strCarleft, out Setting.numCarLeft);
-		strAmSore = (((Hashtable)Setting.listMap [Setting.leverG]) [Constan.MOCDIEM])+"";	
-		int.TryParse (strAmSore, out Setting.MaxScore);	
+		strMaxScore = (((Hashtable)Setting.listMap [Setting.leverG]) [Constan.MOCDIEM])+"";	
+		int.TryParse (strMaxScore, out Setting.MaxScore);	
 		strBig = (((Hashtable)Setting.listMap [Setting.leverG]) [Constan.XETAITHUONG])+"";	
 		int.TryParse (strBig, out Setting.numCarbig);	
 		strMargin = (((Hashtable)Setting.listMap [Setting.leverG]) [Constan.LECONG])+"";	

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class DestroyCarLight : MonoBehaviour {
-	float aax =2f;
+	float x =2f;
 	public float tang;
 	bool ktScore=true;
 	// Use this for initialization

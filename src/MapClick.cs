@@ -255,10 +255,10 @@ public class MapClick : MonoBehaviour {
 			JSONNode oneMap = allMap ["map"][i];
 			Hashtable hs = new Hashtable ();
 			for(int j=0;j<oneMap.Count;j++){
-				string hh =(string) oneMap[j];
+				string value =(string) oneMap[j];
 				// Hashtable.Add throws on a repeated key; each row only gets distinct keys while
 				// it has at most eight fields.
-				hs.Add(arrConstan[j],hh);
+				hs.Add(arrConstan[j],value);
 
 			}
 			Setting.listMap.Add(hs);

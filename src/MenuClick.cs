@@ -102,9 +102,9 @@ public class MenuClick : MonoBehaviour {
 		case "share":
 			this.gameObject.transform.localScale = new Vector2(0.78f,0.78f);
 			
-			AndroidJavaClass up1 = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
-			AndroidJavaObject currentActivity1 = up1.GetStatic<AndroidJavaObject>("currentActivity");
-			currentActivity1.Call("shareGame","https://play.google.com/store/apps/details?id=com.zalravan.speedracing", "Game Racing of Zalravan: Be the best in the race! Get the highest score, unlock better Maps and check your ranking on the global world leaderboard via Freestore! Free to play, don't waste your time, download it!");
+			AndroidJavaClass up = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
+			AndroidJavaObject currentActivity = up.GetStatic<AndroidJavaObject>("currentActivity");
+			currentActivity.Call("shareGame","https://play.google.com/store/apps/details?id=com.zalravan.speedracing", "Game Racing of Zalravan: Be the best in the race! Get the highest score, unlock better Maps and check your ranking on the global world leaderboard via Freestore! Free to play, don't waste your time, download it!");
 			break;
 		case "music":
 			this.gameObject.transform.localScale = new Vector2(0.78f,0.78f);

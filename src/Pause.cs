@@ -157,10 +157,10 @@ public void LuuDiem()
 				StartCoroutine(WaitForRequest(www4));
 				break;
 			case 5:
-				string environment = "http://ranking.example:8168/RankingOfflineEnglish/RankingServlet?type=2&idgame="+Setting.LeverRank+"&username=Player&flag=3&madevice="+SystemInfo.deviceUniqueIdentifier+"&os=0";
+				string url = "http://ranking.example:8168/RankingOfflineEnglish/RankingServlet?type=2&idgame="+Setting.LeverRank+"&username=Player&flag=3&madevice="+SystemInfo.deviceUniqueIdentifier+"&os=0";
 				AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 				AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
-				jo.Call("Xephang",environment);
+				jo.Call("Xephang",url);
 				break;
 			default:
 				break;

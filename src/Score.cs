@@ -8,7 +8,7 @@ public class Score : MonoBehaviour {
 	GameObject dich;
 	public static int numberScore = 0;
 	public static bool starttimecount=false;
-	int timeCountDown = 0, countXmbulance=0,scoreCreatAmbulance = 0;
+	int timeCountDown = 0, stepAmbulance=0,scoreCreatAmbulance = 0;
 	float miliseconds = 100;
 	public static int phut=0;
 	public static int giay=0;
@@ -22,7 +22,7 @@ public class Score : MonoBehaviour {
 		{	
 			// Ambulance spacing in points (integer division). MaxScore 300 with 2 ambulances gives
 			// one every 100 points.
-			countXmbulance = Setting.MaxScore / (Setting.numAmbulance+1);
+			stepAmbulance = Setting.MaxScore / (Setting.numAmbulance+1);
 			scoreCreatAmbulance = Setting.MaxScore / (Setting.numAmbulance+1);
 		}
 		phut=0;
@@ -75,7 +75,7 @@ public class Score : MonoBehaviour {
 		if (numberScore > scoreCreatAmbulance) {
 			
 			CreatMargin.isCarAmbulance = true;
-			scoreCreatAmbulance = countXmbulance + scoreCreatAmbulance;
+			scoreCreatAmbulance = stepAmbulance + scoreCreatAmbulance;
 		}
 		score.text = numberScore + "";
 		overscore.text=numberScore + "/" +Setting.MaxScore;
