@@ -164,11 +164,11 @@ public class AudioPlay : MonoBehaviour {
     IEnumerator playSpeed()
     {        
         yield return new WaitForSeconds(1.0f);
-        sound = 12;
+        sound = soundSpeedDown;
     }  
     IEnumerator playSpeedUp()
     {        
         yield return new WaitForSeconds(1.0f);
-        sound = 11;
+        sound = soundSpeedUp;
     } 
 }

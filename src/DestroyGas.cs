@@ -45,7 +45,7 @@ public GameObject Mangeff;
 	{
 		if(cool.gameObject.name == "RootCar")
 		{
-			AudioPlay.sound=4;
+			AudioPlay.sound=AudioPlay.SoundGas;
 			CarCache= cool.transform.gameObject;
 
 			DongHoXang.timeCountDown+=30;

@@ -20,7 +20,7 @@ public class EventAnimation : MonoBehaviour {
 		Setting.startRun = true;
 		Setting.isClickRoot = true;
 		Pause.isClickPause = true;
-		AudioPlay.sound=11;
+		AudioPlay.sound=AudioPlay.soundSpeedUp;
 		Score.starttimecount = true;
 		if(Setting.numStylePlay==3)
 		{
@@ -29,6 +29,6 @@ public class EventAnimation : MonoBehaviour {
 	}
 	void PlayAudioCount()
 		{
-			AudioPlay.sound=3;
+			AudioPlay.sound=AudioPlay.SoundCount;
 		}
 }
