@@ -22,8 +22,6 @@ public class ClickCarRoot : MonoBehaviour {
 		// Movement applies only while Setting.isClickRoot is true; the step is per frame, not
 		// scaled by deltaTime, so speed follows frame rate.
 		if (Setting.isClickRoot) {
-			float x = Carroot.transform.localPosition.x;
-				float y = Carroot.transform.localPosition.y;
 
 			if (ClickLeft) {
 					this.gameObject.transform.localPosition= new Vector3 (transform.localPosition.x, -0.5f, 0);
@@ -42,8 +40,6 @@ public class ClickCarRoot : MonoBehaviour {
 	}
 
 	void OnMouseDrag() {
-			Vector3 curScreenPoint = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-			Vector3 curPosition = Camera.main.ScreenToWorldPoint (curScreenPoint);
 			float toadox = Input.mousePosition.x;
 
 			// Drag to the right of the PostMouseDrag screen x steers right, and anywhere else,
