@@ -31,9 +31,8 @@ namespace UnityEngine
 	public static class Random
 	{
 		static readonly System.Random source = new System.Random();
-		// The int range leaves out its top, the float range takes it in.
+		// The int range leaves out its top.
 		public static int Range(int min, int max) { return min < max ? source.Next(min, max) : min; }
-		public static float Range(float min, float max) { return min + (float)source.NextDouble() * (max - min); }
 		public static float value { get { return (float)source.NextDouble(); } }
 	}
 
